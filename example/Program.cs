@@ -21,7 +21,7 @@ namespace BRITETO.Printer
                     continue;
                 }
                 field.SetValue(null, arg.Substring(eq + 1));
-                Console.WriteLine(name + " = " + (string)field.GetValue(null));
+                Console.WriteLine(name + " = " + field.GetValue(null));
             }
 
             GlobalLangVar.LangDllHLoadIs = GlobalLangVar.LangDllFile != "";
